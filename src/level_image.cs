@@ -16,8 +16,7 @@ public class level_image : MonoBehaviour
         instance = this;
 
         // GetInt returns 0 for a missing key, so nothing unlocks.
-        int a = PlayerPrefs.GetInt("levels");
-        Unlock(a);
+        Unlock(PlayerPrefs.GetInt("levels"));
     }
 
     void Update()
@@ -25,13 +24,13 @@ public class level_image : MonoBehaviour
 
     }
 
-    void Unlock(int var)
+    void Unlock(int levels)
     {
         // Level n is child n-1; level 1 is always open. For example, levels=3 enables children 1
         // and 2.
-        for (int i = 2; i <= var; i++)
+        for (int i = 2; i <= levels; i++)
         {
-            LevelsPanel.transform.GetChild(i - 1).GetComponent<UnityEngine.UI.Button>().interactable = true;
+            LevelsPanel.transform.GetChild(i - 1).GetComponent<Button>().interactable = true;
         }
     }
 
@@ -41,8 +40,7 @@ public class level_image : MonoBehaviour
         main_menu.instance.hideUnlockbtnFtn();
         main_menu.instance.backInappBtnFtn();
         
-        int a = PlayerPrefs.GetInt("levels");
-        Unlock(a);
+        Unlock(PlayerPrefs.GetInt("levels"));
 
     }
 
