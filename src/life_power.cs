@@ -41,8 +41,6 @@ public class life_power : MonoBehaviour
         if (col.gameObject.tag == "LifeMore")
         {
             LifeCounter++;
-            string lc;
-            lc = LifeCounter.ToString();
             col.gameObject.SetActive(false);
             // The refill adds 30, capped at the maximum: 25 becomes 55, and 40 becomes 60.
             if (Myslider.value <= 30f)
