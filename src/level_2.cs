@@ -13,8 +13,8 @@ public class level_2 : MonoBehaviour {
     public GameObject bags9;
     void Start() {
         // Both horses start paused, and only a "Bags" trigger resumes them.
-        horse_1.GetComponent<hoMove>().Pause();
-        horse_2.GetComponent<hoMove>().Pause();
+        horse_1.Pause();
+        horse_2.Pause();
         bags.SetActive(false);
         camera2.SetActive(false);
         camera3.SetActive(false);
@@ -46,8 +46,8 @@ public class level_2 : MonoBehaviour {
             Invoke("MyCamera", 3);
             // This needs a Rigidbody on the same object.
             GetComponent<Rigidbody>().velocity = Vector3.zero;
-            horse_2.GetComponent<hoMove>().Resume();
-            horse_1.GetComponent<hoMove>().Resume();
+            horse_2.Resume();
+            horse_1.Resume();
         }
         if (col.gameObject.tag == "Hurdle")
         {
